@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlTypes;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using PoultryFarmManager.Data;
 using PoultryFarmManager.Entities;

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlTypes;
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using PoultryFarmManager.Entities;
@@ -51,7 +50,7 @@ namespace PoultryFarmManager.ComponentLayer
         /// </summary>
 		[
 		DataObjectField(true, true, false)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.Int64 Id
 		{
 			get
@@ -76,7 +75,7 @@ namespace PoultryFarmManager.ComponentLayer
         /// Gets or sets the value for Name
         /// </summary>
 		[
-		PoultryFarmManager.Entities.Bindable,
+		System.ComponentModel.Bindable(true),
 		DataObjectField(false, false, false, 150)] 
 		public override System.String Name
 		{
@@ -148,7 +147,7 @@ namespace PoultryFarmManager.ComponentLayer
 				// does not start its own. Without a transaction there is no commit step.
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
-				entity = dataRepository.ExpenseCategoryProvider.GetById(transactionManager, id, start, pageLength, ref totalCount) as ExpenseCategory;
+				entity = dataRepository.ExpenseCategoryProvider.GetById(transactionManager, id, start, pageLength, out totalCount) as ExpenseCategory;
 			}	
 			catch(Exception ex)
 			{
@@ -192,7 +191,7 @@ namespace PoultryFarmManager.ComponentLayer
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// The provider result is copied into a new TList, so changes to the returned list
 				// do not affect the provider's own collection.
-				entityList = new TList<ExpenseCategory>(dataRepository.ExpenseCategoryProvider.GetAll(transactionManager, start, pageLength, ref totalCount));
+				entityList = new TList<ExpenseCategory>(dataRepository.ExpenseCategoryProvider.GetAll(transactionManager, start, pageLength, out totalCount));
 			}
 			catch(Exception ex)
 			{
@@ -255,7 +254,7 @@ namespace PoultryFarmManager.ComponentLayer
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// whereClause and orderBy are handed to the provider as caller-supplied text and
 				// are not checked in this layer.
-				entityList = new TList<ExpenseCategory>(dataRepository.ExpenseCategoryProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, ref totalCount));
+				entityList = new TList<ExpenseCategory>(dataRepository.ExpenseCategoryProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, out totalCount));
 			}	
 			catch(Exception ex)
 			{
@@ -316,7 +315,7 @@ namespace PoultryFarmManager.ComponentLayer
 			{
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
-				entityList = new TList<ExpenseCategory>(dataRepository.ExpenseCategoryProvider.Find(transactionManager, whereClause, start, pageLength, ref totalCount));
+				entityList = new TList<ExpenseCategory>(dataRepository.ExpenseCategoryProvider.Find(transactionManager, whereClause, start, pageLength, out totalCount));
 			}
 			catch(Exception ex)
 			{
@@ -371,7 +370,7 @@ namespace PoultryFarmManager.ComponentLayer
 			{
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
-				entityList = new TList<ExpenseCategory>(dataRepository.ExpenseCategoryProvider.Find(transactionManager, parameters, orderBy, start, pageLength, ref count));
+				entityList = new TList<ExpenseCategory>(dataRepository.ExpenseCategoryProvider.Find(transactionManager, parameters, orderBy, start, pageLength, out count));
 			}
 			catch(Exception ex)
 			{

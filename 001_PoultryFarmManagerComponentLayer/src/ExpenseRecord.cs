@@ -1,4 +1,3 @@
-using PoultryFarmManager.Data.Expense;
 using System;
 
 namespace PoultryFarmManager.ComponentLayer

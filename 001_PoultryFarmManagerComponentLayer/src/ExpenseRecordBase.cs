@@ -6,7 +6,6 @@ using System.Data;
 using System.ComponentModel;
 
 using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using PoultryFarmManager.ComponentLayer;
 using PoultryFarmManager.Data.Bases;
@@ -55,7 +54,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This property is automatically generated.
 		/// It corresponds with the 'Id' column on the 'ExpenseRecord' table.
 		/// </remarks>
-		[PoultryFarmManager.Entities.BindableAttribute()]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(true, true, false)]
 		public override long Id
 		{
@@ -79,7 +78,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This property is automatically generated.
 		/// It corresponds with the 'ExpenseCatId' column on the 'ExpenseRecord' table.
 		/// </remarks>		
-		[PoultryFarmManager.Entities.BindableAttribute()]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override long ExpenseCatId
 		{
@@ -105,7 +104,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This property is automatically generated.
 		/// It corresponds with the 'Date' column on the 'ExpenseRecord' table.
 		/// </remarks>		
-		[PoultryFarmManager.Entities.BindableAttribute()]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.DateTime Date
 		{
@@ -127,7 +126,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This property is automatically generated.
 		/// It corresponds with the 'Description' column on the 'ExpenseRecord' table.
 		/// </remarks>
-		[PoultryFarmManager.Entities.BindableAttribute()]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, true, 2000)]
 		public override string Description
 		{
@@ -149,7 +148,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This property is automatically generated.
 		/// It corresponds with the 'Cost' column on the 'ExpenseRecord' table.
 		/// </remarks>		
-		[PoultryFarmManager.Entities.BindableAttribute()]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override decimal Cost
 		{
@@ -174,7 +173,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// Gets or sets the source of the 'ExpenseCatId' property
 		/// </summary>
 		/// <value>This type is <see cref="PoultryFarmManager.Entities.ExpenseCategory"/></value>
-		[PoultryFarmManager.Entities.BindableAttribute()]
+		[System.ComponentModel.Bindable(true)]
 		public virtual ExpenseCategory ExpenseCatIdSource
 		{
 			get

@@ -25,7 +25,7 @@ namespace PoultryFarmManager.ComponentLayer
 	[CLSCompliant(true)]
 	[DataObjectAttribute(true)]
 	[Serializable]
-	public class TblUserRecordBase : TblUserRecord, IComponentEntity
+	public class TblUserRecordBase : PoultryFarmManager.Entities.TblUserRecord, IComponentEntity
 	{
 		#region Variable Declarations
 		
@@ -95,7 +95,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// <summary>
 		/// 	Holds value of the Id property.
 		/// </summary>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(true, true, false)]
 		public override System.Int64 Id
 		{
@@ -121,7 +121,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// </summary>
 		/// <value name="UserId">The UserId property of type Int64</value>
 		[DataObjectField(false, false, false)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.Int64 UserId
 		{
 			get
@@ -148,7 +148,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="Date"/> property. 
 		/// </summary>
 		/// <value name="Date">The Date property of type DateTime</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.DateTime Date
 		{
@@ -173,7 +173,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="TotalWeight"/> property. 
 		/// </summary>
 		/// <value name="TotalWeight">The TotalWeight property of type Decimal</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.Decimal TotalWeight
 		{
@@ -196,7 +196,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="Pieces"/> property. 
 		/// </summary>
 		/// <value name="Pieces">The Pieces property of type Int64</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.Int64 Pieces
 		{
@@ -219,7 +219,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="Price"/> property. 
 		/// </summary>
 		/// <value name="Price">The Price property of type Decimal</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.Decimal Price
 		{
@@ -242,7 +242,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="TotalPrice"/> property. 
 		/// </summary>
 		/// <value name="TotalPrice">The TotalPrice property of type Decimal</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.Decimal TotalPrice
 		{
@@ -265,7 +265,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="PreviousBalance"/> property. 
 		/// </summary>
 		/// <value name="PreviousBalance">The PreviousBalance property of type Decimal</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.Decimal PreviousBalance
 		{
@@ -288,7 +288,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="Paid"/> property. 
 		/// </summary>
 		/// <value name="Paid">The Paid property of type Decimal</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.Decimal Paid
 		{
@@ -311,7 +311,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="TotalBalance"/> property. 
 		/// </summary>
 		/// <value name="TotalBalance">The TotalBalance property of type Decimal</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, false)]
 		public override System.Decimal TotalBalance
 		{
@@ -334,7 +334,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// 	Gets or sets the value of the <see cref="Description"/> property. 
 		/// </summary>
 		/// <value name="Description">The Description property of type String</value>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		[DataObjectField(false, false, true, 4000)]
 		public override System.String Description
 		{
@@ -361,7 +361,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// <summary>
 		/// Gets the TblUsers for this TblUserRecord entity via lazy loading.
 		/// </summary>
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public virtual TblUsers UserIdSource
 		{
 			get

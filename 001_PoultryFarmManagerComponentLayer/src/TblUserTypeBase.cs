@@ -42,7 +42,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// <summary>
 		/// The attribute marks Id as the primary key, not identity, and not nullable.
 		/// </summary>
-		[DataObjectField(true, false, false), PoultryFarmManager.Entities.Bindable]
+		[DataObjectField(true, false, false), System.ComponentModel.Bindable(true)]
 		public override int Id
 		{
 			get
@@ -63,7 +63,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// <summary>
 		/// The attribute declares Name as not a key, not identity, not nullable, with length 15.
 		/// </summary>
-		[DataObjectField(false, false, false, 15), PoultryFarmManager.Entities.Bindable]
+		[DataObjectField(false, false, false, 15), System.ComponentModel.Bindable(true)]
 		public override System.String Name
 		{
 			get

@@ -53,7 +53,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This type supports the Codesmith infrastructure and is not intended to be used directly from your code.
 		///</summary>
 		[System.ComponentModel.DataObjectField(true, true, false)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.Int64 Id
 		{
 			get 
@@ -79,7 +79,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This type supports the Codesmith infrastructure and is not intended to be used directly from your code.
 		///</summary>
 		[System.ComponentModel.DataObjectField(false, false, false, 30)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.String FirstName
 		{
 			get 
@@ -102,7 +102,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This type supports the Codesmith infrastructure and is not intended to be used directly from your code.
 		///</summary>
         [System.ComponentModel.DataObjectField(false, false, true, 15)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.String MiddleName
 		{
 			get 
@@ -123,7 +123,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This type supports the Codesmith infrastructure and is not intended to be used directly from your code.
 		///</summary>
 		[System.ComponentModel.DataObjectField(false, false, false, 30)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.String LastName
 		{
 			get 
@@ -144,7 +144,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This type supports the Codesmith infrastructure and is not intended to be used directly from your code.
 		///</summary>
 		[System.ComponentModel.DataObjectField(false, false, true, 15)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.String LandlineNumber
 		{
 			get 
@@ -165,7 +165,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This type supports the Codesmith infrastructure and is not intended to be used directly from your code.
 		///</summary>
 		[System.ComponentModel.DataObjectField(false, false, true, 15)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.String MobileNumber
 		{
 			get 
@@ -186,7 +186,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This type supports the Codesmith infrastructure and is not intended to be used directly from your code.
 		///</summary>
 		[System.ComponentModel.DataObjectField(false, false, true, 200)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.String Address
 		{
 			get 
@@ -207,7 +207,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// This type supports the Codesmith infrastructure and is not intended to be used directly from your code.
 		///</summary>
 		[System.ComponentModel.DataObjectField(false, false, false)]
-		[PoultryFarmManager.Entities.Bindable]
+		[System.ComponentModel.Bindable(true)]
 		public override System.Int32 UserType
 		{
 			get 
@@ -234,7 +234,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// UserType through the data repository. If that fetch finds nothing, the cache stays null
 		/// and the next read tries again.
 		/// </summary>
-		[PoultryFarmManager.Entities.Bindable]		
+		[System.ComponentModel.Bindable(true)]		
 		public virtual TblUserType UserTypeSource
 		{
 			get

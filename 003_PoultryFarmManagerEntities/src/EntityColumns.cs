@@ -134,6 +134,55 @@ namespace PoultryFarmManager.Entities
 	public delegate void TblUsersEventHandler(object sender, TblUsersEventArgs e); 
 	
 	///<summary>
+	/// An enumeration of ExpenseRecord columns. 
+	///</summary>
+	[Serializable]
+	public enum ExpenseRecordColumn
+	{
+		[EnumTextValue("Id"), ColumnEnum("Id", typeof(long), System.Data.DbType.Int64, true, true, false)]
+		Id = 1, 
+		
+		[EnumTextValue("ExpenseCatId"), ColumnEnum("ExpenseCatId", typeof(long), System.Data.DbType.Int64, false, false, false)]
+		ExpenseCatId,
+		
+		[EnumTextValue("Date"), ColumnEnum("Date", typeof(System.DateTime), System.Data.DbType.DateTime, false, false, false)]
+		Date,
+		
+		[EnumTextValue("Description"), ColumnEnum("Description", typeof(string), System.Data.DbType.String, false, false, true, 2000)]
+		Description,
+		
+		[EnumTextValue("Cost"), ColumnEnum("Cost", typeof(decimal), System.Data.DbType.Decimal, false, false, false)]
+		Cost,
+		
+	}//End enum
+
+	
+	/// <summary>
+	/// Handler delegate for  ExpenseRecordColumn 
+	/// </summary>
+	public delegate void ExpenseRecordEventHandler(object sender, ExpenseRecordEventArgs e); 
+	
+	///<summary>
+	/// An enumeration of ExpenseCategory columns. 
+	///</summary>
+	[Serializable]
+	public enum ExpenseCategoryColumn
+	{
+		[EnumTextValue("Id"), ColumnEnum("Id", typeof(long), System.Data.DbType.Int64, true, true, false)]
+		Id = 1, 
+		
+		[EnumTextValue("Name"), ColumnEnum("Name", typeof(string), System.Data.DbType.String, false, false, false, 150)]
+		Name,
+		
+	}//End enum
+
+	
+	/// <summary>
+	/// Handler delegate for  ExpenseCategoryColumn 
+	/// </summary>
+	public delegate void ExpenseCategoryEventHandler(object sender, ExpenseCategoryEventArgs e); 
+	
+	///<summary>
 	/// An enumeration of VW_Expenses columns. 
 	///</summary>
 	[Serializable]

@@ -77,9 +77,9 @@ namespace PoultryFarmManager.Entities
 	public class ExpenseCategoryComparer : System.Collections.Generic.IComparer<ExpenseCategory>
 	{
 		/// <summary>
-		/// Defaults to the enum's default value when the parameterless constructor is used.
+		/// Defaults to Id when the parameterless constructor is used.
 		/// </summary>
-		private ExpenseCategoryColumn whichComparison;
+		private ExpenseCategoryColumn whichComparison = ExpenseCategoryColumn.Id;
 
 		/// <summary>
 		///  Initializes a new instance of the EntityComparer class.

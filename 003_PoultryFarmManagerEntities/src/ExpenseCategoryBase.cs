@@ -8,8 +8,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 
 using System.Threading;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using PoultryFarmManager.Entities;
 using PoultryFarmManager.Entities.Validation;
 #endregion

@@ -6,7 +6,6 @@ using System.Data.Common;
 
 
 using PoultryFarmManager.Entities;
-using PoultryFarmManager.Entities.Data;
 
 #endregion
 // Disable ObsoleteAttribute warnings for deprecated Columns

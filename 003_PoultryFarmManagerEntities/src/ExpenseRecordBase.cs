@@ -8,7 +8,6 @@ using System.Data.Common;
 
 
 using PoultryFarmManager.Entities;
-using PoultryFarmManager.Entities.Data;
 
 // Disable ObsoleteAttribute warnings for deprecated Columns
 #pragma warning disable 0612

@@ -6,7 +6,6 @@ using System.Data.Common;
 
 
 using PoultryFarmManager.Entities;
-using PoultryFarmManager.Entities.Data;
 
 namespace PoultryFarmManager.Entities
 {
@@ -30,7 +29,7 @@ namespace PoultryFarmManager.Entities
 		/// <summary>
 		/// The column on which the comparison is made.
 		/// </summary>
-		private ExpenseRecordColumn whichComparison;
+		private ExpenseRecordColumn whichComparison = ExpenseRecordColumn.Id;
 
 		/// <summary>
 		/// Construct an instance of this comparer

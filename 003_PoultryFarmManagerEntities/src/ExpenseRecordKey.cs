@@ -5,7 +5,6 @@ using System.Collections;
 using System.Data;
 
 using PoultryFarmManager.Entities;
-using PoultryFarmManager.Entities.Data;
 
 #endregion
 

@@ -63,9 +63,9 @@ namespace PoultryFarmManager.Entities
 	{
 
 		/// <summary>
-		/// Defaults to the enum's zero value when the parameterless constructor is used.
+		/// Defaults to Id when the parameterless constructor is used.
 		/// </summary>
-		TblUserRecordColumn whichComparison ;
+		TblUserRecordColumn whichComparison = TblUserRecordColumn.Id;
 		/// <summary>
 		/// Default Constructor
 		/// </summary>

@@ -134,7 +134,7 @@ namespace PoultryFarmManager.Entities
 			// stay tracked.
 			if(this.IsEntityTracked
 				&& this.EntityState != EntityState.Added)
-					this.EntityManager.StopTracking(this.EntityTrackingKey);
+					EntityManager.StopTracking(this.EntityTrackingKey);
 
 			if(!SuppressEntityEvents)
 			{

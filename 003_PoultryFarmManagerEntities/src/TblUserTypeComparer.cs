@@ -12,9 +12,9 @@ namespace PoultryFarmManager.Entities
 	public class TblUserTypeComparer : System.Collections.Generic.IComparer<TblUserType>
 	{
 		/// <summary>
-		/// With the parameterless constructor this holds the enum's default member.
+		/// With the parameterless constructor this holds Id.
 		/// </summary>
-		TblUserTypeColumn whichComparison;
+		TblUserTypeColumn whichComparison = TblUserTypeColumn.Id;
 		#region Constructors
 
 		/// <summary>

@@ -5,8 +5,6 @@ using PoultryFarmManager.Entities;
 
 namespace PoultryFarmManager.Entities
 {
-	//ColumnChanging event handler
-	public delegate void TblUserTypeEventHandler(object sender, TblUserTypeEventArgs e);
 	
 	/// <summary>
 	/// Defines an instance of an TblUserType event.

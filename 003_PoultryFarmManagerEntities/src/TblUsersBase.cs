@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
 using PoultryFarmManager.Entities.Validation;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 namespace PoultryFarmManager.Entities
 {
@@ -1108,64 +1107,6 @@ namespace PoultryFarmManager.Entities
 	}
 	#endregion
 
-	#region TblUsersColumn Enum
-
-	/// <summary>
-	/// Enumerate the TblUsers columns.
-	/// </summary>
-	[Serializable]
-	public enum TblUsersColumn : int
-	{
-		/// <summary>
-		/// Id : 
-		/// </summary>
-		[EnumTextValue("Id")]
-		[ColumnEnum("Id", typeof(System.Int64), System.Data.DbType.Int64, false, true, false)]
-		Id,
-		/// <summary>
-		/// FirstName : 
-		/// </summary>
-		[EnumTextValue("FirstName")]
-		[ColumnEnum("FirstName", typeof(System.String), System.Data.DbType.String, false, false, false, 30)]
-		FirstName,
-		/// <summary>
-		/// MiddleName : 
-		/// </summary>
-		[EnumTextValue("MiddleName")]
-		[ColumnEnum("MiddleName", typeof(System.String), System.Data.DbType.String, false, false, true, 15)]
-		MiddleName,
-		/// <summary>
-		/// LastName : 
-		/// </summary>
-		[EnumTextValue("LastName")]
-		[ColumnEnum("LastName", typeof(System.String), System.Data.DbType.String, false, false, false, 30)]
-		LastName,
-		/// <summary>
-		/// LandlineNumber : 
-		/// </summary>
-		[EnumTextValue("LandlineNumber")]
-		[ColumnEnum("LandlineNumber", typeof(System.String), System.Data.DbType.String, false, false, true, 15)]
-		LandlineNumber,
-		/// <summary>
-		/// MobileNumber : 
-		/// </summary>
-		[EnumTextValue("MobileNumber")]
-		[ColumnEnum("MobileNumber", typeof(System.String), System.Data.DbType.String, false, false, true, 15)]
-		MobileNumber,
-		/// <summary>
-		/// Address : 
-		/// </summary>
-		[EnumTextValue("Address")]
-		[ColumnEnum("Address", typeof(System.String), System.Data.DbType.String, false, false, true, 200)]
-		Address,
-		/// <summary>
-		/// UserType : 
-		/// </summary>
-		[EnumTextValue("UserType")]
-		[ColumnEnum("UserType", typeof(System.Int32), System.Data.DbType.Int32, false, false, false)]
-		UserType,
-	}//End enum
-	#endregion TblUsersColumn Enum
 	
 	
 	#region TblUsersComparer Class
@@ -1175,7 +1116,7 @@ namespace PoultryFarmManager.Entities
 	/// </summary>
 	public class TblUsersComparer : System.Collections.Generic.IComparer<TblUsers>
 	{
-		private TblUsersColumn whichComparison;
+		private TblUsersColumn whichComparison = TblUsersColumn.Id;
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TblUsersComparer"/> class.

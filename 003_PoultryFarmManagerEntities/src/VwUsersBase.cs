@@ -551,28 +551,4 @@ namespace PoultryFarmManager.Entities
 
 	}
 
-	/// <summary>
-	/// VwUsersColumn.
-	/// </summary>
-	public enum VwUsersColumn
-	{
-		/// <summary> Id </summary>
-		Id,
-		/// <summary> FirstName </summary>
-		FirstName,
-		/// <summary> MiddleName </summary>
-		MiddleName,
-		/// <summary> LastName </summary>
-		LastName,
-		/// <summary> LandlineNumber </summary>
-		LandlineNumber,
-		/// <summary> MobileNumber </summary>
-		MobileNumber,
-		/// <summary> Address </summary>
-		Address,
-		/// <summary> UserType </summary>
-		UserType,
-		/// <summary> Name </summary>
-		Name
-	}
 } // end class PoultryFarmManager.Entities.VwUsersBase

@@ -410,7 +410,7 @@ namespace PoultryFarmManager.Data.Bases
 		        return;
 		    }
 		
-			// The category is saved before its children because line 372 copies entity.Id into
+			// The category is saved before its children because the loop below copies entity.Id into
 			// every record. The records must get the Id as it stands after this save.
 			Save(transactionManager, entity);
 		
