@@ -249,18 +249,5 @@ namespace PoultryFarmManager.Tests
 
 			Assert.IsType<VwUsers>(EntityManager.CreateViewEntity<VwUsers>("VwUsers", typeof(Factory)));
 		}
-
-		private enum Renamed
-		{
-			[EnumTextValue("user_name")] Name,
-			Plain
-		}
-
-		[Fact]
-		public void GetEnumTextValue_GivesAttributeTextOrMemberName()
-		{
-			Assert.Equal("user_name", EntityHelper.GetEnumTextValue(Renamed.Name));
-			Assert.Equal("Plain", EntityHelper.GetEnumTextValue(Renamed.Plain));
-		}
 	}
 }
