@@ -25,19 +25,10 @@ namespace PoultryFarmManager.Data.SqlClient
 		
 		private string _connectionString;
 		private bool _useStoredProcedure;
-		private string _providerInvariantName;
-		private int _defaultCommandTimeout;
 
 		#endregion
 		
 		#region Constructors
-
-		///<summary>
-		///  Initializes a new instance of the <see cref="SqlExpenseRecordProviderBase"/> class.
-		///</summary>
-		public SqlExpenseRecordProviderBase()
-		{
-		}
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="SqlExpenseRecordProviderBase"/> class using the specified connection string.
@@ -50,76 +41,10 @@ namespace PoultryFarmManager.Data.SqlClient
 		{
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
-			_providerInvariantName = providerInvariantName;
-			_defaultCommandTimeout = defaultCommandTimeout;
 		}
 
 		#endregion
-		
-		#region Properties
-		
-		/// <summary>
-		/// Gets or sets the database connection string.
-		/// </summary>
-		public string ConnectionString
-		{
-			get
-			{
-				return _connectionString;
-			}
-			set
-			{
-				_connectionString = value;
-			}
-		}
 
-		/// <summary>
-		/// Gets or sets the Stored Procedure mode (Enable/Disable) for this Provider.
-		/// </summary>
-		public bool UseStoredProcedure
-		{
-			get
-			{
-				return _useStoredProcedure;
-			}
-			set
-			{
-				_useStoredProcedure = value;
-			}
-		}
-
-		/// <summary>
-		/// Gets or sets the name of the provider invariant.
-		/// </summary>
-		public string ProviderInvariantName
-		{
-			get
-			{
-				return _providerInvariantName;
-			}
-			set
-			{
-				_providerInvariantName = value;
-			}
-		}
-
-		/// <summary>
-		/// Gets or sets the default command timeout.
-		/// </summary>
-		public int DefaultCommandTimeout
-		{
-			get
-			{
-				return _defaultCommandTimeout;
-			}
-			set
-			{
-				_defaultCommandTimeout = value;
-			}
-		}
-
-		#endregion
-	
 		#region Delete Methods
 
 		///<summary>

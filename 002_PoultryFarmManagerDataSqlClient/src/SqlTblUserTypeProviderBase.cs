@@ -20,16 +20,9 @@ namespace PoultryFarmManager.Data.SqlClient
 	{
 		private string _connectionString;
 		private bool _useStoredProcedure;
-		private string _providerInvariantName;
-		private int _defaultCommandTimeout;
 		
 		#region Constructors
-	
-		/// <summary>
-		/// Initializes a new instance of the <see cref="SqlTblUserTypeProviderBase"/> class.
-		/// </summary>
-		public SqlTblUserTypeProviderBase(){}
-	
+
 		/// <summary>
 		/// Initializes a new instance of the <see cref="SqlTblUserTypeProviderBase"/> class.
 		/// </summary>
@@ -41,51 +34,9 @@ namespace PoultryFarmManager.Data.SqlClient
 		{
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
-			this._providerInvariantName = providerInvariantName;
-			this._defaultCommandTimeout = defaultCommandTimeout;
 		}
 		#endregion
-		
-		#region Properties
-	
-		/// <summary>
-		/// Gets or sets the ConnectionString
-		/// </summary>
-		public string ConnectionString
-		{
-			get {return _connectionString; }
-			set { this._connectionString = value; }
-		}
-		
-		/// <summary>
-		/// Gets or sets the UseStoredProcedure
-		/// </summary>
-		public bool UseStoredProcedure
-		{
-			get {return _useStoredProcedure; }
-			set { this._useStoredProcedure = value; }
-		}
 
-		/// <summary>
-		/// Gets or sets the ProviderInvariantName
-		/// </summary>
-		public string ProviderInvariantName
-		{
-			get { return _providerInvariantName; }
-			set	{ this._providerInvariantName = value; }
-		}
-		
-		/// <summary>
-		/// Gets or sets the DefaultCommandTimeout
-		/// </summary>
-		public int DefaultCommandTimeout
-		{
-			get { return _defaultCommandTimeout; }
-			set	{ this._defaultCommandTimeout = value; }
-		}
-		
-		#endregion
-		
 		#region Delete Methods
 
 		/// <summary>

@@ -25,18 +25,10 @@ namespace PoultryFarmManager.Data.SqlClient
 		
 		private string _connectionString;
 		private bool _useStoredProcedure;
-		private string _providerInvariantName;
 
 		#endregion
 		
 		#region Constructors
-
-		///<summary>
-		///  Initializes a new instance of the <see cref="SqlVWExpensesProviderBase"/> class.
-		///</summary>
-		public SqlVWExpensesProviderBase()
-		{
-		}
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="SqlVWExpensesProviderBase"/> class using the specified connection string.
@@ -48,56 +40,6 @@ namespace PoultryFarmManager.Data.SqlClient
 		{
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
-			_providerInvariantName = providerInvariantName;
-		}
-
-		#endregion
-		
-		#region Properties
-		
-		/// <summary>
-		/// Gets or sets the database connection string.
-		/// </summary>
-		public string ConnectionString
-		{
-			get
-			{
-				return _connectionString;
-			}
-			set
-			{
-				_connectionString = value;
-			}
-		}
-
-		/// <summary>
-		/// Gets or sets the Stored Procedure mode (Enable/Disable) for this Provider.
-		/// </summary>
-		public bool UseStoredProcedure
-		{
-			get
-			{
-				return _useStoredProcedure;
-			}
-			set
-			{
-				_useStoredProcedure = value;
-			}
-		}
-
-		/// <summary>
-		/// Gets or sets the name of the provider invariant.
-		/// </summary>
-		public string ProviderInvariantName
-		{
-			get
-			{
-				return _providerInvariantName;
-			}
-			set
-			{
-				_providerInvariantName = value;
-			}
 		}
 
 		#endregion
