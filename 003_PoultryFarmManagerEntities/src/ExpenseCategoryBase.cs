@@ -374,8 +374,7 @@ namespace PoultryFarmManager.Entities
 		{
 			if (this.inTxn)
 			{
-				// Restores the snapshot as a whole, which also drops the ExpenseRecordCollection,
-				// because the snapshot holds only Id and Name.
+				// Restores the snapshot as a whole; it shares the loaded ExpenseRecordCollection.
 				this.entityData = this.backupData;
 				this.backupData = null;
 				this.inTxn = false;
@@ -718,8 +717,9 @@ namespace PoultryFarmManager.Entities
 			{
 				var copy = new ExpenseCategoryEntityData();
 				copy.Id = this.Id;
-				// Child collections are not copied.
 				copy.Name = this.Name;
+				// The loaded child collection is shared, so CancelEdit keeps it.
+				copy.expenseRecordExpenseCatId = this.expenseRecordExpenseCatId;
 				return copy;
 			}
 			#endregion

@@ -53,12 +53,13 @@ namespace PoultryFarmManager.Entities
 			/// <returns>A new <see cref="TblUserTypeEntityData"/> holding the same values.</returns>
 			public object Clone()
 			{
-				// Only column values are copied; the related collection is left out, so the clone
-				// reads a new empty list.
+				// Column values are copied and the related collection is shared, so CancelEdit
+				// keeps a loaded list.
 				TblUserTypeEntityData _tmp = new TblUserTypeEntityData();
 				_tmp.Id = this.Id;
 				_tmp.OriginalId = this.OriginalId;
 				_tmp.Name = this.Name;
+				_tmp.tblUsersUserType = this.tblUsersUserType;
 				return _tmp;
 			}
 			

@@ -1043,6 +1043,7 @@ namespace PoultryFarmManager.Entities
 				_tmp.MobileNumber = this.MobileNumber;
 				_tmp.Address = this.Address;
 				_tmp.UserType = this.UserType;
+				_tmp.tblUserRecordUserId = this.tblUserRecordUserId;
 				return _tmp;
 			}
 

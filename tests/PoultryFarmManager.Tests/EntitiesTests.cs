@@ -85,6 +85,14 @@ namespace PoultryFarmManager.Tests
 			edit.CancelEdit();
 			Assert.Equal("Cid", user.FirstName);
 			Assert.Equal(EntityState.Changed, user.EntityState);
+
+			ExpenseCategory category = new ExpenseCategory();
+			category.ExpenseRecordCollection.Add(new ExpenseRecord());
+			IEditableObject categoryEdit = category;
+			categoryEdit.BeginEdit();
+			category.Name = "Feed";
+			categoryEdit.CancelEdit();
+			Assert.Single(category.ExpenseRecordCollection);
 		}
 
 		[Fact]
