@@ -387,7 +387,7 @@ namespace PoultryFarmManager.Data.Bases
  					if (tmpEntity != null)
 						entity.ExpenseCatIdSource = tmpEntity;
 					else
-						entity.ExpenseCatIdSource = DataRepository.ExpenseCategoryProvider.GetById(entity.ExpenseCatId);
+						entity.ExpenseCatIdSource = DataRepository.ExpenseCategoryProvider.GetById(transactionManager, entity.ExpenseCatId);
 					
 					// Recursion continues into the category only when deep is set and a category
 					// was actually found; a missing row leaves the source null.
@@ -417,10 +417,6 @@ namespace PoultryFarmManager.Data.Bases
 			if (entity == null)
 				return;
 			
-			// The record itself is always saved first, before any decision about the related
-			// category.
-			Save(transactionManager, entity);
-			
 			#region List<ExpenseCategory>
 			// IncludeChildren saves the category only when it is listed, and ExcludeChildren saves
 			// it only when it is not listed; any other save type skips it.
@@ -431,12 +427,15 @@ namespace PoultryFarmManager.Data.Bases
 			// RelationshipType.ManyToOne
 				if (entity.ExpenseCatIdSource != null)
 				{
-					// The related category is saved after the record and in the same transaction
-					// manager.
+					// The related category is saved before the record and in the same transaction
+					// manager, and the record takes its Id.
 					DataRepository.ExpenseCategoryProvider.Save(transactionManager, entity.ExpenseCatIdSource);
+					entity.ExpenseCatId = entity.ExpenseCatIdSource.Id;
 				}
 			}
 			#endregion 
+			
+			Save(transactionManager, entity);
 		}
 		
 		#endregion 

@@ -394,7 +394,7 @@ namespace PoultryFarmManager.Data.Bases
  					if (tmpEntity != null)
 						entity.UserIdSource = tmpEntity;
 					else
-						entity.UserIdSource = DataRepository.TblUsersProvider.GetById(entity.UserId);
+						entity.UserIdSource = DataRepository.TblUsersProvider.GetById(transactionManager, entity.UserId);
 					
 					// Recursion into the user happens only when deep is set and a user was found.
 					if (deep && entity.UserIdSource != null)
@@ -423,9 +423,6 @@ namespace PoultryFarmManager.Data.Bases
 			if (entity == null)
 				return;
 			
-			// The record is always saved before any decision about the related user.
-			Save(transactionManager, entity);
-			
 			#region List<TblUsers>
 			// IncludeChildren saves the user only when it is listed, and ExcludeChildren saves it
 			// only when it is not listed.
@@ -436,12 +433,15 @@ namespace PoultryFarmManager.Data.Bases
 			// RelationshipType.ManyToOne
 				if (entity.UserIdSource != null)
 				{
-					// The related user is saved after the record and in the same transaction
-					// manager.
+					// The related user is saved before the record and in the same transaction
+					// manager, and the record takes its Id.
 					DataRepository.TblUsersProvider.Save(transactionManager, entity.UserIdSource);
+					entity.UserId = entity.UserIdSource.Id;
 				}
 			}
 			#endregion 
+			
+			Save(transactionManager, entity);
 		}
 		
 		#endregion 

@@ -434,7 +434,7 @@ namespace PoultryFarmManager.Data.Bases
 				if (tmpEntity != null)
 					entity.UserTypeSource = tmpEntity;
 				else
-					entity.UserTypeSource = DataRepository.TblUserTypeProvider.GetById(entity.UserType);
+					entity.UserTypeSource = DataRepository.TblUserTypeProvider.GetById(transactionManager, entity.UserType);
 				
 				// Recursion continues into the parent with the same innerList; that list is what
 				// CanDeepLoad consults on each level.
@@ -488,21 +488,22 @@ namespace PoultryFarmManager.Data.Bases
 			if(entity == null)
 				return;
 
-			// The user is saved first so its Id is final before it is copied to the children
-			// below.
-			Save(transactionManager, entity);
-			
 			#region UserTypeSource
 			// IncludeChildren saves the parent type only if it is listed in innerList;
 			// ExcludeChildren saves it only if it is not listed. Here the parent type is saved
-			// after the user row.
+			// before the user row, and the user takes its Id.
 			if (((deepSaveType == DeepSaveType.IncludeChildren && innerList["TblUserType"] != null)
 				|| (deepSaveType == DeepSaveType.ExcludeChildren && innerList["TblUserType"] == null))
 				&& entity.UserTypeSource != null)
 			{
 				DataRepository.TblUserTypeProvider.Save(transactionManager, entity.UserTypeSource);
+				entity.UserType = entity.UserTypeSource.Id;
 			}			
 			#endregion 
+			
+			// The user is saved before its children so its Id is final before it is copied to
+			// them below.
+			Save(transactionManager, entity);
 			
 			#region TblUserRecordCollection
 			if ((deepSaveType == DeepSaveType.IncludeChildren && innerList["List<TblUserRecord>"] != null)

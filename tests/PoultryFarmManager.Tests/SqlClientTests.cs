@@ -212,6 +212,20 @@ namespace PoultryFarmManager.Tests
 			Assert.Equal(type.Name, loaded.UserTypeSource.Name);
 			Assert.Equal(2, loaded.TblUserRecordCollection.Count);
 			Assert.All(loaded.TblUserRecordCollection, r => Assert.Equal(user.Id, r.UserId));
+
+			TransactionManager tm = DataRepository.Provider.CreateTransaction();
+			tm.BeginTransaction();
+			TblUsers grower = NewUser("Hal", Tag(), 0);
+			grower.UserTypeSource = new TblUserType();
+			grower.UserTypeSource.Id = random.Next(1000000, int.MaxValue);
+			grower.UserTypeSource.Name = "Grower";
+			grower.TblUserRecordCollection.Add(NewRecord(0, 30m));
+			DataRepository.TblUsersProvider.DeepSave(tm, grower, DeepSaveType.IncludeChildren);
+			Assert.Equal(grower.UserTypeSource.Id, DataRepository.TblUsersProvider.GetById(tm, grower.Id).UserType);
+			TblUserRecord record = DataRepository.TblUserRecordProvider.GetById(tm, grower.TblUserRecordCollection[0].Id);
+			DataRepository.TblUserRecordProvider.DeepLoad(tm, record, false, DeepLoadType.IncludeChildren);
+			Assert.Equal("Hal", record.UserIdSource.FirstName);
+			tm.Rollback();
 		}
 
 		[Fact]

@@ -173,6 +173,24 @@ namespace PoultryFarmManager.Tests
 		}
 
 		[Fact]
+		public void ExpenseRecord_DeepSaveWithNewCategory_DeepLoadInItsTransaction()
+		{
+			TransactionManager tm = DataRepository.Provider.CreateTransaction();
+			tm.BeginTransaction();
+			ExpenseRecord record = new ExpenseRecord();
+			record.Date = new DateTime(2024, 5, 2);
+			record.Cost = 3m;
+			record.ExpenseCatIdSource = new ExpenseCategory();
+			record.ExpenseCatIdSource.Name = Unique("Litter ");
+			DataRepository.ExpenseRecordProvider.DeepSave(tm, record, DeepSaveType.IncludeChildren);
+
+			ExpenseRecord loaded = DataRepository.ExpenseRecordProvider.GetById(tm, record.Id);
+			DataRepository.ExpenseRecordProvider.DeepLoad(tm, loaded, false, DeepLoadType.IncludeChildren);
+			Assert.Equal(record.ExpenseCatIdSource.Name, loaded.ExpenseCatIdSource.Name);
+			tm.Rollback();
+		}
+
+		[Fact]
 		public void DeepLoad_UserTypeWithItsUsers()
 		{
 			TblUserType type = NewUserType();
