@@ -119,13 +119,14 @@ namespace System.Data.SqlClient
 
 	/// <summary>
 	/// Writes the rows of a DataTable into a table through the mapped columns. Identity columns of the
-	/// destination are left to the server. The server always checks constraints.
+	/// destination are left to the server. The server always checks constraints. A connection made
+	/// from a connection string is the bulk copy's own and stays open until Close.
 	/// </summary>
 	public sealed class SqlBulkCopy
 	{
 		private readonly SqlConnection connection;
 		private readonly SqlTransaction transaction;
-		private readonly string connectionString;
+		private readonly NpgsqlConnection ownConnection;
 		private readonly SqlBulkCopyColumnMappingCollection columnMappings = new SqlBulkCopyColumnMappingCollection();
 
 		public SqlBulkCopy(SqlConnection connection, SqlBulkCopyOptions copyOptions, SqlTransaction externalTransaction)
@@ -136,7 +137,7 @@ namespace System.Data.SqlClient
 
 		public SqlBulkCopy(string connectionString, SqlBulkCopyOptions copyOptions)
 		{
-			this.connectionString = connectionString;
+			this.ownConnection = new NpgsqlConnection(connectionString);
 		}
 
 		public int BulkCopyTimeout { get; set; } = 30;
@@ -145,48 +146,46 @@ namespace System.Data.SqlClient
 
 		public void WriteToServer(DataTable table)
 		{
-			NpgsqlConnection npgsqlConnection = connection != null ? connection.Inner : new NpgsqlConnection(connectionString);
-			try
+			NpgsqlConnection npgsqlConnection = connection != null ? connection.Inner : ownConnection;
+			if (connection == null && ownConnection.State != ConnectionState.Open) ownConnection.Open();
+			NpgsqlTransaction npgsqlTransaction = transaction == null ? null : transaction.Inner;
+
+			HashSet<string> identityColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+			using (NpgsqlCommand query = new NpgsqlCommand("SELECT attname FROM pg_attribute WHERE attrelid = to_regclass(@table) AND attidentity <> '' AND NOT attisdropped", npgsqlConnection, npgsqlTransaction))
 			{
-				if (connection == null) npgsqlConnection.Open();
-				NpgsqlTransaction npgsqlTransaction = transaction == null ? null : transaction.Inner;
+				query.Parameters.AddWithValue("table", DestinationTableName);
+				using (NpgsqlDataReader reader = query.ExecuteReader())
+					while (reader.Read()) identityColumns.Add(reader.GetString(0));
+			}
 
-				HashSet<string> identityColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-				using (NpgsqlCommand query = new NpgsqlCommand("SELECT attname FROM pg_attribute WHERE attrelid = to_regclass(@table) AND attidentity <> '' AND NOT attisdropped", npgsqlConnection, npgsqlTransaction))
-				{
-					query.Parameters.AddWithValue("table", DestinationTableName);
-					using (NpgsqlDataReader reader = query.ExecuteReader())
-						while (reader.Read()) identityColumns.Add(reader.GetString(0));
-				}
+			StringBuilder columns = new StringBuilder();
+			StringBuilder values = new StringBuilder();
+			List<SqlBulkCopyColumnMapping> mappings = new List<SqlBulkCopyColumnMapping>();
+			foreach (SqlBulkCopyColumnMapping mapping in columnMappings)
+			{
+				if (identityColumns.Contains(mapping.DestinationColumn)) continue;
+				string separator = mappings.Count == 0 ? "" : ", ";
+				columns.Append(separator).Append(mapping.DestinationColumn);
+				values.Append(separator).Append("@p").Append(mappings.Count);
+				mappings.Add(mapping);
+			}
 
-				StringBuilder columns = new StringBuilder();
-				StringBuilder values = new StringBuilder();
-				List<SqlBulkCopyColumnMapping> mappings = new List<SqlBulkCopyColumnMapping>();
-				foreach (SqlBulkCopyColumnMapping mapping in columnMappings)
+			using (NpgsqlCommand insert = new NpgsqlCommand("INSERT INTO " + DestinationTableName + " (" + columns + ") VALUES (" + values + ")", npgsqlConnection, npgsqlTransaction))
+			{
+				insert.CommandTimeout = BulkCopyTimeout;
+				foreach (DataRow row in table.Rows)
 				{
-					if (identityColumns.Contains(mapping.DestinationColumn)) continue;
-					string separator = mappings.Count == 0 ? "" : ", ";
-					columns.Append(separator).Append(mapping.DestinationColumn);
-					values.Append(separator).Append("@p").Append(mappings.Count);
-					mappings.Add(mapping);
-				}
-
-				using (NpgsqlCommand insert = new NpgsqlCommand("INSERT INTO " + DestinationTableName + " (" + columns + ") VALUES (" + values + ")", npgsqlConnection, npgsqlTransaction))
-				{
-					insert.CommandTimeout = BulkCopyTimeout;
-					foreach (DataRow row in table.Rows)
-					{
-						insert.Parameters.Clear();
-						for (int i = 0; i < mappings.Count; i++)
-							insert.Parameters.AddWithValue("p" + i, row[mappings[i].SourceColumn]);
-						insert.ExecuteNonQuery();
-					}
+					insert.Parameters.Clear();
+					for (int i = 0; i < mappings.Count; i++)
+						insert.Parameters.AddWithValue("p" + i, row[mappings[i].SourceColumn]);
+					insert.ExecuteNonQuery();
 				}
 			}
-			finally
-			{
-				if (connection == null) npgsqlConnection.Dispose();
-			}
+		}
+
+		public void Close()
+		{
+			if (ownConnection != null) ownConnection.Dispose();
 		}
 	}
 }

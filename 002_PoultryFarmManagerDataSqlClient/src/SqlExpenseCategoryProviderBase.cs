@@ -390,7 +390,14 @@ namespace PoultryFarmManager.Data.SqlClient
 			}
 
 			// finally write to server
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (ExpenseCategory entity in entities)
 			{

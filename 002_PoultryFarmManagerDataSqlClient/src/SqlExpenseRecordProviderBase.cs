@@ -463,7 +463,14 @@ namespace PoultryFarmManager.Data.SqlClient
 			}
 
 			// finally write to server
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (ExpenseRecord entity in entities)
 			{

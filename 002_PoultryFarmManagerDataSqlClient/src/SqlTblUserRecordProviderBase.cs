@@ -642,7 +642,14 @@ namespace PoultryFarmManager.Data.SqlClient
 			}
 
 			// finally write to server
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// update the entities
 			foreach (TblUserRecord entity in entities)

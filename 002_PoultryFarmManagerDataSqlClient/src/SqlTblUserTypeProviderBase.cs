@@ -394,7 +394,14 @@ namespace PoultryFarmManager.Data.SqlClient
 				}
 			}
 			
-			bulkCopy.WriteToServer( dataTable );
+			try
+			{
+				bulkCopy.WriteToServer( dataTable );
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach(TblUserType entity in entities)
 			{

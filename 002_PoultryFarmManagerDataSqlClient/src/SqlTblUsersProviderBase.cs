@@ -616,7 +616,14 @@ namespace PoultryFarmManager.Data.SqlClient
 			}
 			
 			// Perform the BulkCopy
-			bulkCopy.WriteToServer( dataTable );
+			try
+			{
+				bulkCopy.WriteToServer( dataTable );
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Entities are marked unchanged only after WriteToServer returns; if it throws they
 			// stay Added and can be retried.
