@@ -21,7 +21,7 @@ trap stop EXIT
 "${as[@]}" "$bin/initdb" -D "$data/pgdata" -U postgres -A trust >/dev/null
 "${as[@]}" "$bin/pg_ctl" -D "$data/pgdata" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k $data" start >/dev/null
 "$bin/psql" -X -q -h 127.0.0.1 -p $port -U postgres -d postgres -c "CREATE DATABASE poultryfarm"
-"$bin/psql" -X -q -h 127.0.0.1 -p $port -U postgres -d poultryfarm -v ON_ERROR_STOP=1 -f "$root/002_PoultryFarmManagerDataSqlClient/sql/schema.sql"
+"$bin/psql" -X -q -h 127.0.0.1 -p $port -U postgres -d poultryfarm -v ON_ERROR_STOP=1 -f "$root/PoultryFarmManager.Data.SqlClient/sql/schema.sql"
 cd "$root"
 status=0
 "$@" || status=$?
