@@ -411,13 +411,13 @@ namespace PoultryFarmManager.ComponentLayer
 				// commits nor ends it and leaves that to the caller; when it was not, the
 				// transaction opened here is committed here. Moving this read after the next line
 				// would always report true, and nothing would be committed.
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				_result = dataRepository.ExpenseCategoryProvider.Insert(transactionManager, this);
 				// Commit happens only after the provider call returns, so a failed insert goes to
 				// the catch block and is rolled back rather than committed in part.
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 				
 			}
 			catch(Exception ex)
@@ -461,13 +461,13 @@ namespace PoultryFarmManager.ComponentLayer
 			
 			try
 			{
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// The provider receives a new TList built from entityCollection, while the caller
 				// gets back the original list object.
 				dataRepository.ExpenseCategoryProvider.Insert(transactionManager, new TList<PoultryFarmManager.Entities.ExpenseCategory>(entityCollection));
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -506,11 +506,11 @@ namespace PoultryFarmManager.ComponentLayer
 			{
 				// Same ownership rule as in Insert: commit only when no outer transaction existed
 				// before this call.
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				_result = dataRepository.ExpenseCategoryProvider.Update(transactionManager, this);
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -540,11 +540,11 @@ namespace PoultryFarmManager.ComponentLayer
 			
 			try
 			{
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				dataRepository.ExpenseCategoryProvider.Update(transactionManager, new TList<PoultryFarmManager.Entities.ExpenseCategory>(entityCollection));
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -576,14 +576,14 @@ namespace PoultryFarmManager.ComponentLayer
 			
 			try
 			{
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// Save takes the entity's state into account, so one call may insert, update or
 				// delete it. The method returns nothing, so a swallowed failure is not visible to
 				// the caller.
 				dataRepository.ExpenseCategoryProvider.Save(transactionManager, this);
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -613,11 +613,11 @@ namespace PoultryFarmManager.ComponentLayer
 			
 			try
 			{
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				dataRepository.ExpenseCategoryProvider.Save(transactionManager, new TList<PoultryFarmManager.Entities.ExpenseCategory>(entityCollection));
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -652,11 +652,11 @@ namespace PoultryFarmManager.ComponentLayer
 			
 			try
 			{
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				_result = dataRepository.ExpenseCategoryProvider.Delete(transactionManager, this);
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -686,11 +686,11 @@ namespace PoultryFarmManager.ComponentLayer
 			
 			try
 			{
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				dataRepository.ExpenseCategoryProvider.Delete(transactionManager, new TList<PoultryFarmManager.Entities.ExpenseCategory>(entityCollection));
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -719,11 +719,11 @@ namespace PoultryFarmManager.ComponentLayer
 			try
 			{
 				// This overload needs only the key and runs no entity validation.
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				_result = dataRepository.ExpenseCategoryProvider.Delete(transactionManager, id);
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -765,7 +765,7 @@ namespace PoultryFarmManager.ComponentLayer
 		{
 			SecurityContext.IsAuthorized("DeepLoadById");
 			// This value is not used. GetById and DeepLoad each manage their own transaction.
-			bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+			bool hasTransaction = ConnectionScope.Current.HasTransaction;
 			// The lookup and the deep load are two separate authorized calls, so the caller must
 			// be allowed both "GetById" and "DeepLoadById", and also "DeepLoad".
 			ExpenseCategory entity = ExpenseCategoryBase.GetById(id);
@@ -952,14 +952,14 @@ namespace PoultryFarmManager.ComponentLayer
 			
 			try
 			{
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// The whole graph is saved in one transaction, and when this method owns it a
 				// single commit follows. A failure in any child rolls back everything saved by
 				// this call.
 				_result =  dataRepository.ExpenseCategoryProvider.DeepSave(transactionManager, entity, deepSaveType, childTypes);
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch(Exception ex)
 			{
@@ -1020,12 +1020,12 @@ namespace PoultryFarmManager.ComponentLayer
 
 			try
 			{
-				bool hasConnectionSratedByThisMethod = ConnectionScope.Current.HasTransaction;
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 				NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// The result is the provider's single boolean for the whole collection.
 				_result = dataRepository.ExpenseCategoryProvider.DeepSave(transactionManager, new TList<PoultryFarmManager.Entities.ExpenseCategory>(entityCollection), deepSaveType, childTypes);
-				if (!hasConnectionSratedByThisMethod && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
+				if (!hasTransaction && transactionManager != null && transactionManager.IsOpen) transactionManager.Commit();
 			}
 			catch (Exception ex)
 			{

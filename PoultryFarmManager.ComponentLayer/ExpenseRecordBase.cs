@@ -1061,16 +1061,16 @@ namespace PoultryFarmManager.ComponentLayer
 		{  
             SecurityContext.IsAuthorized("DeepLoadById");
 			
-			bool mustTransact = ConnectionScope.Current.HasTransaction;
+			bool hasTransaction = ConnectionScope.Current.HasTransaction;
 			
 			// The row is read through GetById first, which runs its own authorization check and
 			// error policy; a null result skips the deep load and is returned as is.
-			ExpenseRecord entityManager = ExpenseRecord.GetById(id);
+			ExpenseRecord entity = ExpenseRecord.GetById(id);
 
-			if (entityManager != null)
-				ExpenseRecord.DeepLoad(entityManager, deep, deepLoadType, childTypes);
+			if (entity != null)
+				ExpenseRecord.DeepLoad(entity, deep, deepLoadType, childTypes);
 
-			return entityManager;
+			return entity;
 		}
 		#endregion
 		#region DeepLoad - single
