@@ -286,7 +286,7 @@ namespace PoultryFarmManager.ComponentLayer
 		/// Gets a row count given a query by calling the sp_executesql stored procedure.
 		/// </summary>
 		/// <param name="whereClause">Criteria query to get resulted data.</param>
-		/// <param name="totalItems">out parameter to get total records for this query</param>
+		/// <param name="totalCount">out parameter to get total records for this query</param>
 		/// <remarks>The count for paged results can be retrieved from parameter: totalCount.</remarks>
 		/// <returns>A Int32 instance.</returns>
 		public int GetTotalItems(string whereClause, out int totalCount)
@@ -447,7 +447,7 @@ namespace PoultryFarmManager.ComponentLayer
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
 
 				PoultryFarmManager.Data.Bases.NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
-				retval = dataRepository.TblUserTypeProvider.Insert(transactionManager, (PoultryFarmManager.Entities.TblUserType)this);
+				retval = dataRepository.TblUserTypeProvider.Insert(transactionManager, this);
 				
 				// Committing here when an outer transaction existed would end the caller's unit of
 				// work early, so the commit is skipped and the outer scope decides.
@@ -541,7 +541,7 @@ namespace PoultryFarmManager.ComponentLayer
 				PoultryFarmManager.Data.Bases.NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// The return value reports whether the provider updated the row. It stays false if
 				// the policy swallows an error.
-				retval = dataRepository.TblUserTypeProvider.Update(transactionManager, (PoultryFarmManager.Entities.TblUserType)this);
+				retval = dataRepository.TblUserTypeProvider.Update(transactionManager, this);
 
 				if (!hasTransaction)
 				{
@@ -626,7 +626,7 @@ namespace PoultryFarmManager.ComponentLayer
 				// Save acts on this object only and does not recurse into related records. Insert,
 				// update or delete is chosen from the entity's EntityState, so that state must be
 				// set correctly beforehand.
-				dataRepository.TblUserTypeProvider.Save(transactionManager, (PoultryFarmManager.Entities.TblUserType)this);
+				dataRepository.TblUserTypeProvider.Save(transactionManager, this);
 				
 				if (!hasTransaction)
 				{
@@ -714,7 +714,7 @@ namespace PoultryFarmManager.ComponentLayer
 				PoultryFarmManager.Data.Bases.NetTiersProvider dataRepository = ConnectionScope.Current.DataProvider;
 				// After the delete the object is left detached. Its EntityState is not changed to
 				// deleted.
-				retval = dataRepository.TblUserTypeProvider.Delete(transactionManager, (PoultryFarmManager.Entities.TblUserType)this);
+				retval = dataRepository.TblUserTypeProvider.Delete(transactionManager, this);
 				
 				if (!hasTransaction)
 				{
@@ -830,13 +830,13 @@ namespace PoultryFarmManager.ComponentLayer
 				
 			// The row is loaded through GetById, which performs its own "GetById" authorization
 			// and transaction handling. Related records are loaded only when a row is found.
-			TblUserType tmp = TblUserType.GetById(id);
+			TblUserType entity = TblUserType.GetById(id);
 				
 			// A missing id returns null without calling DeepLoad.
-			if (tmp != null)
-				DeepLoad(tmp, deep, deepLoadType, childTypes);
+			if (entity != null)
+				DeepLoad(entity, deep, deepLoadType, childTypes);
 			
-			return tmp;
+			return entity;
 		}
 		#endregion
 		
@@ -887,7 +887,7 @@ namespace PoultryFarmManager.ComponentLayer
 				// is left to ConnectionScope.
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				PoultryFarmManager.Data.Bases.NetTiersProvider provider = ConnectionScope.Current.DataProvider;
-				provider.TblUserTypeProvider.DeepLoad(transactionManager, (PoultryFarmManager.Entities.TblUserType)entity, deep, deepLoadType, childTypes);
+				provider.TblUserTypeProvider.DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes);
 			}
 			catch(Exception ex)
 			{
@@ -1004,7 +1004,7 @@ namespace PoultryFarmManager.ComponentLayer
 				// Saves this entity together with its related records in a single transaction,
 				// unless a caller already owns one, in which case committing is left to that
 				// caller.
-				retval = dataRepository.TblUserTypeProvider.DeepSave(transactionManager, (PoultryFarmManager.Entities.TblUserType)entity, deepSaveType, childTypes);
+				retval = dataRepository.TblUserTypeProvider.DeepSave(transactionManager, entity, deepSaveType, childTypes);
 				
 				if (!hasTransaction)
 				{
