@@ -203,17 +203,17 @@ namespace PoultryFarmManager.Data.Bases
 				// Row values are copied only when tracking is off or the located entity is newly
 				// added. An entity already tracked keeps its in-memory values instead of being
 				// overwritten by this row, yet it is still added to the page below.
-				if (!DataRepository.Provider.EnableEntityTracking || ((PoultryFarmManager.Entities.EntityBaseCore)c).EntityState == PoultryFarmManager.Entities.EntityState.Added)
+				if (!DataRepository.Provider.EnableEntityTracking || c.EntityState == PoultryFarmManager.Entities.EntityState.Added)
 				{
-					((PoultryFarmManager.Entities.EntityBaseCore)c).SuppressEntityEvents = true;
+					c.SuppressEntityEvents = true;
 					// Id and Name must not be DBNull. These direct casts throw
 					// InvalidCastException on a null column, even though the key above tolerates a
 					// null Id.
 					c.Id = (System.Int64)reader["Id"];
 					c.Name = (System.String)reader["Name"];
-					((PoultryFarmManager.Entities.EntityBaseCore)c).EntityTrackingKey = entityTrackingKey;
-					((PoultryFarmManager.Entities.EntityBaseCore)c).AcceptChanges();
-					((PoultryFarmManager.Entities.EntityBaseCore)c).SuppressEntityEvents = false;
+					c.EntityTrackingKey = entityTrackingKey;
+					c.AcceptChanges();
+					c.SuppressEntityEvents = false;
 				}
 				// rows is filled in place, and the same instance is returned.
 				rows.Add(c);
@@ -243,7 +243,7 @@ namespace PoultryFarmManager.Data.Bases
 				entity.Id = (System.Int64)reader["Id"];
 				entity.Name = (System.String)reader["Name"];
 			
-			((PoultryFarmManager.Entities.EntityBaseCore)entity).AcceptChanges();
+			entity.AcceptChanges();
 		}
 		
 		/// <summary>
@@ -259,7 +259,7 @@ namespace PoultryFarmManager.Data.Bases
 			
 				entity.Id = (System.Int64)dataRow["Id"];
 				entity.Name = (System.String)dataRow["Name"];
-			((PoultryFarmManager.Entities.EntityBaseCore)entity).AcceptChanges();
+			entity.AcceptChanges();
 		}
 		#endregion	
 
@@ -406,9 +406,9 @@ namespace PoultryFarmManager.Data.Bases
 				// This block runs in two cases: IncludeChildren with "List<ExpenseRecord>" present
 				// in innerList, or ExcludeChildren with that key absent. Each record then gets
 				// this category's Id as its foreign key, so new or moved records point to it.
-				foreach (PoultryFarmManager.Entities.ExpenseRecord obj in entity.ExpenseRecordCollection)
+				foreach (PoultryFarmManager.Entities.ExpenseRecord child in entity.ExpenseRecordCollection)
 				{
-					obj.ExpenseCatId = entity.Id;
+					child.ExpenseCatId = entity.Id;
 				}
 				// A collection that is empty but has pending deletions is still saved, so removed
 				// records are deleted. The call is skipped only when both counts are zero.

@@ -193,7 +193,7 @@ namespace PoultryFarmManager.Data.Bases
 					// The tracking key is the type name plus the Id, for example Id 3 gives
 					// "TblUserType3". A null Id becomes 0.
 					key = new System.Text.StringBuilder("TblUserType")
-					.Append(reader.IsDBNull(reader.GetOrdinal("Id"))?(int)0:(int)reader["Id"]).ToString();
+					.Append(reader.IsDBNull(reader.GetOrdinal("Id"))?0:(int)reader["Id"]).ToString();
 					// This can return an already tracked instance instead of creating a new one.
 					entity = EntityManager.LocateOrCreate<TblUserType>(
 					key.ToString(), // EntityTrackingKey
