@@ -681,7 +681,7 @@ namespace PoultryFarmManager.Entities
 			bool equalObjects = true;
 			
 			// if both null, they are equal
-			if( (object) Object1 == null && (object) Object2 == null)
+			if( Object1 == null && Object2 == null)
 				return true;
 				
 			// if one null, not equal

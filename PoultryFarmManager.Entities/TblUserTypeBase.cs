@@ -350,9 +350,8 @@ namespace PoultryFarmManager.Entities
 		{
 			if (!inTxn)
 			{			
-				// The clone copies only Id, OriginalId and Name; the related TblUsers collection
-				// is not part of the snapshot, so CancelEdit leaves it with no stored list and a
-				// fresh empty one is created on next read.
+				// The clone copies Id, OriginalId and Name and shares the related TblUsers
+				// collection, so CancelEdit keeps it.
 				this.backupData = this.entityData.Clone() as TblUserTypeEntityData;
 				inTxn = true;
 			}
@@ -632,7 +631,7 @@ namespace PoultryFarmManager.Entities
 					_entityId = new TblUserTypeKey(this);
 				}
 				
-				return (TblUserTypeKey) _entityId;
+				return _entityId;
 			}
 			set
 			{
@@ -640,7 +639,7 @@ namespace PoultryFarmManager.Entities
 				// change this entity's Id.
 				if (value != null)
 					value.Entity = this;
-				_entityId = (TblUserTypeKey) value;
+				_entityId = value;
 			}
 		}
 		private TblUserTypeKey _entityId;

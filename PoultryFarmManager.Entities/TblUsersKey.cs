@@ -59,7 +59,7 @@ namespace PoultryFarmManager.Entities
 		/// </summary>
 		public TblUsersBase Entity
 		{
-			set{ _entity = (TblUsersBase)value; }
+			set{ _entity = value; }
 			get{ return _entity; }
 		}
 	

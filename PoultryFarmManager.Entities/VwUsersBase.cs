@@ -146,7 +146,7 @@ namespace PoultryFarmManager.Entities
    		#region Private Members
 		
 		private object _tag;
-		private long _id = (long)0;
+		private long _id = 0;
 		private string _firstName = String.Empty;
 		private string _middleName = null;
 		private string _lastName = String.Empty;
