@@ -3,7 +3,7 @@ using System;
 namespace PoultryFarmManager.ComponentLayer
 {
     /// <summary>
-	/// Represents a record class for <see cref="TblUser"/>.
+	/// Represents a record class for <see cref="TblUsers"/>.
 	/// </summary>
     [Serializable]
     [CLSCompliant(true)]

@@ -12,7 +12,7 @@ namespace PoultryFarmManager.Entities
 	public enum TblUserRecordColumn
 	{
 		/// <summary>
-		/// Table tables start numbering at 1, while the view enums below start at 0, so an enum
+		/// Table enums start numbering at 1, while the view enums below start at 0, so an enum
 		/// value is not a shared ordinal across the two kinds.
 		/// </summary>
 		[EnumTextValue("Id"), ColumnEnum("Id", typeof(long), System.Data.DbType.Int64, true, true, false)]
@@ -46,7 +46,7 @@ namespace PoultryFarmManager.Entities
 		TotalBalance,
 		
 		/// <summary>
-		/// Description is the only column in this table whose fourth ColumnEnum flag is true, and
+		/// Description is the only column in this table whose third ColumnEnum flag is true, and
 		/// it alone carries a length, 4000.
 		/// </summary>
 		[EnumTextValue("Description"), ColumnEnum("Description", typeof(string), System.Data.DbType.String, false, false, true, 4000)]
@@ -67,7 +67,7 @@ namespace PoultryFarmManager.Entities
 	public enum TblUserTypeColumn
 	{
 		/// <summary>
-		/// Unlike the Id of the other two tables, the second flag here is false although the first
+		/// Unlike the Id of the other tables, the second flag here is false although the first
 		/// is true.
 		/// </summary>
 		[EnumTextValue("Id"), ColumnEnum("Id", typeof(int), System.Data.DbType.Int32, true, false, false)]

@@ -42,8 +42,7 @@ namespace PoultryFarmManager.Entities
 		/// <param name="column">The column.</param>
 		public ExpenseRecordComparer(ExpenseRecordColumn column)
 		{
-			// The parameterless constructor leaves the column at the enum's default value until
-			// WhichComparison is set.
+			// The parameterless constructor compares by Id until WhichComparison is set.
 			this.whichComparison = column;
 		}
 

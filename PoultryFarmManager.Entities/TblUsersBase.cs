@@ -580,9 +580,8 @@ namespace PoultryFarmManager.Entities
 			// alone, so CancelEdit restores the state from before the outermost edit began.
 			if(!inTxn)
 			{
-				// The clone copies only the scalar columns. The child TblUserRecordCollection is
-				// left out, so the backup holds an empty child list, which is created when it is
-				// first read.
+				// The clone copies the scalar columns and shares the child TblUserRecordCollection,
+				// so CancelEdit keeps it.
 				this.backupData = this.entityData.Clone() as TblUsersEntityData;
 				inTxn = true;
 			}
@@ -1131,7 +1130,7 @@ namespace PoultryFarmManager.Entities
 		/// </summary>
 		public TblUsersComparer(TblUsersColumn column)
 		{
-			// With the parameterless constructor, the comparison uses the enum's default, Id.
+			// With the parameterless constructor, the comparison uses Id.
 			whichComparison = column;
 		}
 		
