@@ -100,8 +100,6 @@ namespace PoultryFarmManager.Data.SqlClient
 			// Convert.ToInt32 returns 0 for a missing key (a null string) and throws
 			// FormatException for text that is not an integer. This setting is therefore optional
 			// but must be numeric when present, e.g. "30" gives 30 and "abc" throws.
-			string commandTimeout = config["defaultCommandTimeout"];
-		
 			// default Timeout for Commands.
 			_defaultCommandTimeout = Convert.ToInt32(config["defaultCommandTimeout"]);			
 			config.Remove("defaultCommandTimeout");
